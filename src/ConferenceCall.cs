@@ -83,14 +83,14 @@ namespace SYRIVO.Sdk.Session.ConferencingCapability
         public string InviteParticipant(string participantUri)
         {
             // Get the status and participants because we can't be sure its not been updated on the server since it was requested
-            string status = mySessionConferencingManager.InviteParticipant(this.conferenceId, participantUri);
+            string participantId = mySessionConferencingManager.InviteParticipant(this.conferenceId, participantUri);
             
             // Refreshing runs only after the invite returns. If the invite throws, both caches
             // stay as they were. If a refresh throws, the participant is already invited but the
             // id is not returned.
             this.participantInfos = mySessionConferencingManager.GetParticipants(this.conferenceId);
             this.conferenceInfo = mySessionConferencingManager.GetConferenceInfo(this.conferenceId);
-            return status;
+            return participantId;
         }
 
         /// <summary>
@@ -100,13 +100,13 @@ namespace SYRIVO.Sdk.Session.ConferencingCapability
         /// <param name="announcementType">Options for call coming as announcement.</param>
         public string InviteParticipant(string participantUri, int announcementType)
         {
-            string status = mySessionConferencingManager.InviteParticipant(this.conferenceId, participantUri, announcementType);
+            string participantId = mySessionConferencingManager.InviteParticipant(this.conferenceId, participantUri, announcementType);
             
             // The same order as the two-argument overload applies: invite first, then refresh
             // participants, then conference info.
             this.participantInfos = mySessionConferencingManager.GetParticipants(this.conferenceId);
             this.conferenceInfo = mySessionConferencingManager.GetConferenceInfo(this.conferenceId);
-            return status;
+            return participantId;
         }
 
         /// <summary>
