@@ -102,7 +102,7 @@ namespace SYRIVO.Sdk.Session.ConferencingCapability
             ParameterValidation.Validate("conferenceId", conferenceId);
             ParameterValidation.Validate("participantUri", participantUri);
             // The int is boxed so the object overload of Validate is used.
-            ParameterValidation.Validate("announcementType", (object)announcementType);
+            ParameterValidation.Validate("announcementType", announcementType);
 
             return this.sessionConferencingService.inviteParticipant(conferenceId, participantUri, announcementType);
         }
