@@ -58,11 +58,11 @@ namespace SYRIVO.Sdk.Session.ConferencingCapability
         /// <param name="conferenceId">Identifier of the conference instance.</param>
         public void EndConference(string conferenceId)
         {
-            // The status string from the service is read but not returned, so callers see success
+            // The status string from the service is not returned, so callers see success
             // only as the absence of an exception.
             ParameterValidation.Validate("conferenceId", conferenceId);
 
-            string status = this.sessionConferencingService.endConference(conferenceId);
+            this.sessionConferencingService.endConference(conferenceId);
         }
 
         /// <summary>
@@ -114,8 +114,8 @@ namespace SYRIVO.Sdk.Session.ConferencingCapability
         {
             ParameterValidation.Validate("participantId", participantId);
 
-            // As with EndConference, the returned status is read but not passed back.
-            string status = this.sessionConferencingService.disconnectParticipant(participantId);
+            // As with EndConference, the returned status is not passed back.
+            this.sessionConferencingService.disconnectParticipant(participantId);
         }
 
         /// <summary>
